@@ -65,7 +65,7 @@ namespace Vant.WpfControls.DrawingObject
             // the row.
             vm.Margin = new Thickness(grid.gutter, 0, 0, 0);
 
-            for (int i = 0; i < columnNum * rowNum - items.Count; i++)
+            for (int i = items.Count; i < columnNum * rowNum; i++)
             {
                 items.Add(new Vant.CellTypes.GridItem());
             }

@@ -46,8 +46,8 @@ namespace Vant.WpfControls.DrawingObject
 
             // The first and last steps get half this width, so the items together span exactly the
             // available width. Example: 320 wide gives 300; 4 steps give 100 each, laid out as 50
-            // + 100 + 100 + 50.
-            var stepWidth = cellWidth / (steps2.Count - 1);
+            // + 100 + 100 + 50. A single step gets half the available width.
+            var stepWidth = cellWidth / Math.Max(1, steps2.Count - 1);
 
             var currentValueIndex = steps2.Select(i => i.value?.ToString()).ToList().IndexOf(cell.Value?.ToString());
 
