@@ -24,7 +24,7 @@ namespace Vant.WpfControls.DrawingObject
             viewModel.PreText = pagination.GetApplicationResource(viewModel.PreText);
 
             viewModel.Color = drawingHelper.GetBrush("Accent 1");
-            var GrayColor = drawingHelper.GetBrush("#EBEDF0");
+            var grayColor = drawingHelper.GetBrush("#EBEDF0");
             // The first button is drawn as the current page: accent fill with white text. A
             // showPageSize of zero or less adds no buttons.
             for (int i = 0; i < pagination.showPageSize; i++)
@@ -34,7 +34,7 @@ namespace Vant.WpfControls.DrawingObject
                     Text = (i + 1).ToString(),
                     Background = i == 0 ? viewModel.Color : System.Windows.Media.Brushes.Transparent,
                     Foreground = i != 0 ? viewModel.Color : System.Windows.Media.Brushes.White,
-                    BorderBrush = i == 0 ? viewModel.Color : GrayColor,
+                    BorderBrush = i == 0 ? viewModel.Color : grayColor,
                 });
             }
             
@@ -47,7 +47,7 @@ namespace Vant.WpfControls.DrawingObject
                     {
                         Text = "...",
                         Foreground = viewModel.Color,
-                        BorderBrush = GrayColor
+                        BorderBrush = grayColor
                     });
             }
 

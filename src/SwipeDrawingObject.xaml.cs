@@ -11,15 +11,14 @@ namespace Vant.WpfControls.DrawingObject
     public partial class SwipeDrawingObject : UserControl
     {
         /// <summary>
-        /// Only the indicator colour is read from the settings. The parameter is a Swipe despite
-        /// its name.
+        /// Only the indicator colour is read from the settings.
         /// </summary>
-        public SwipeDrawingObject(Vant.CellTypes.Swipe rate, IDrawingHelper drawingHelper)
+        public SwipeDrawingObject(Vant.CellTypes.Swipe swipe, IDrawingHelper drawingHelper)
         {
-            SwipeDrawingObjectViewModel rateViewModel = new SwipeDrawingObjectViewModel();
+            SwipeDrawingObjectViewModel viewModel = new SwipeDrawingObjectViewModel();
 
-            rateViewModel.InditatorColor = drawingHelper.GetBrush(rate.indicatorColor);
-            this.DataContext = rateViewModel;
+            viewModel.InditatorColor = drawingHelper.GetBrush(swipe.indicatorColor);
+            this.DataContext = viewModel;
             InitializeComponent();
         }
 
