@@ -28,15 +28,15 @@ namespace Vant.WpfControls.DrawingObject
 
             cellWidth -= 20;
 
-            var steps2 = new List<Vant.CellTypes.Step>(steps.options);
+            var stepList = new List<Vant.CellTypes.Step>(steps.options);
 
             // With no options configured, three sample steps are shown so the preview is not
             // empty.
-            if(steps2.Count == 0)
+            if(stepList.Count == 0)
             {
                 for(int i = 0; i < 3; i++)
                 {
-                    steps2.Add(new Vant.CellTypes.Step()
+                    stepList.Add(new Vant.CellTypes.Step()
                     {
                         title = "步骤" + (i + 1).ToString(),
                         value = (i + 1).ToString()
@@ -47,9 +47,9 @@ namespace Vant.WpfControls.DrawingObject
             // The first and last steps get half this width, so the items together span exactly the
             // available width. Example: 320 wide gives 300; 4 steps give 100 each, laid out as 50
             // + 100 + 100 + 50. A single step gets half the available width.
-            var stepWidth = cellWidth / Math.Max(1, steps2.Count - 1);
+            var stepWidth = cellWidth / Math.Max(1, stepList.Count - 1);
 
-            var currentValueIndex = steps2.Select(i => i.value?.ToString()).ToList().IndexOf(cell.Value?.ToString());
+            var currentValueIndex = stepList.Select(i => i.value?.ToString()).ToList().IndexOf(cell.Value?.ToString());
 
             // A non-empty value that matches no step puts the index past the end, so every step
             // shows as finished. An empty value keeps -1, so every step shows as pending.
@@ -57,16 +57,16 @@ namespace Vant.WpfControls.DrawingObject
             {
                 if(!string.IsNullOrEmpty(cell.Value?.ToString()))
                 {
-                    currentValueIndex = steps2.Count;
+                    currentValueIndex = stepList.Count;
                 }
             }
 
-            for(int i = 0; i < steps2.Count; i++)
+            for(int i = 0; i < stepList.Count; i++)
             {
                 var isFirst = i == 0;
-                var isLast = i == steps2.Count - 1;
+                var isLast = i == stepList.Count - 1;
 
-                var step = steps2[i];
+                var step = stepList[i];
 
                 var itemVm = new StepItemViewModel()
                 {
@@ -75,15 +75,15 @@ namespace Vant.WpfControls.DrawingObject
                     BorderMargin = new Thickness(0, 14, 0, 0)
                 };
 
-                var margin = 12;
-                var margin2 = 8;
+                var dotTopMargin = 12;
+                var iconTopMargin = 8;
 
                 if(isFirst)
                 {
                     // The dot and the icon use different top margins (12 against 8) so that each
                     // is centred on the connecting line.
-                    itemVm.StepDotMargin = new Thickness(2, margin, 8, 0);
-                    itemVm.StepIconMargin = new Thickness(2, margin2, 8, 0);
+                    itemVm.StepDotMargin = new Thickness(2, dotTopMargin, 8, 0);
+                    itemVm.StepIconMargin = new Thickness(2, iconTopMargin, 8, 0);
 
                     itemVm.LeftBorderVisibility = Visibility.Collapsed;
                     // The end items have no outer line, so that column collapses to Auto and the
@@ -94,8 +94,8 @@ namespace Vant.WpfControls.DrawingObject
                 }
                 else if(isLast)
                 {
-                    itemVm.StepDotMargin = new Thickness(8, margin, 2, 0);
-                    itemVm.StepIconMargin = new Thickness(8, margin2, 2, 0);
+                    itemVm.StepDotMargin = new Thickness(8, dotTopMargin, 2, 0);
+                    itemVm.StepIconMargin = new Thickness(8, iconTopMargin, 2, 0);
                     itemVm.RightBorderVisibility = Visibility.Collapsed;
 
                     itemVm.RightBorderVisibility = Visibility.Collapsed;
@@ -105,8 +105,8 @@ namespace Vant.WpfControls.DrawingObject
                 }
                 else
                 {
-                    itemVm.StepDotMargin = new Thickness(8, margin, 8, 0);
-                    itemVm.StepIconMargin = new Thickness(8, margin2, 8, 0);
+                    itemVm.StepDotMargin = new Thickness(8, dotTopMargin, 8, 0);
+                    itemVm.StepIconMargin = new Thickness(8, iconTopMargin, 8, 0);
                 }
 
                 if(i == currentValueIndex)
