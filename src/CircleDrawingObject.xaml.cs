@@ -77,11 +77,9 @@ namespace Vant.WpfControls.DrawingObject
             {
                 var r = _circle.size / 2 - halfStorkeWidth;
 
-                Brush fillBrush;
                 if (_circle.fill != null)
                 {
-                    fillBrush = _drawingHelper.GetBrush(_circle.fill);
-                    drawingContext.DrawEllipse(fillBrush, null, new Point(r, r), r, r);
+                    drawingContext.DrawEllipse(_drawingHelper.GetBrush(_circle.fill), null, new Point(r, r), r, r);
                 }
 
                 // Background track, drawn over the optional fill and under the progress arc.

@@ -59,7 +59,7 @@ namespace Vant.WpfControls.DrawingObject
 
             var columnNum = grid.columnNum;
             // At least one row, so an empty options list still reserves one row's height.
-            var rowNum = Math.Max(1, (int)Math.Ceiling((double)items.Count / (double)grid.columnNum));
+            var rowNum = Math.Max(1, (int)Math.Ceiling((double)items.Count / grid.columnNum));
 
             // This left gutter plus each item's right gutter gives columnNum + 1 gutters across
             // the row.

@@ -32,7 +32,7 @@ namespace Vant.WpfControls.DrawingObject
         {
             get
             {
-                return (DataContext as InputDrawingObjectViewModel);
+                return DataContext as InputDrawingObjectViewModel;
             }
         }
     }
